@@ -1,0 +1,127 @@
+using System;
+using System.Text;
+using System.Web;
+using System.Data.OleDb;
+using SellaLor.IDAL;
+
+using SellaLor.Model;
+namespace SellaLor.AccessDAL
+{
+    /// <summary>
+    /// 数据访问类
+    /// </summary>
+    public class VoteConfig : IVoteConfig
+    {
+        StringBuilder strSql = null;
+        public VoteConfig()
+        { }
+        #region  BasicMethod
+        /// <summary>
+        /// 判断是否已经被禁票
+        /// </summary>
+        public bool IsExist(string ip)
+        {
+            bool IsVote = false;
+            strSql = new StringBuilder();
+            // True when any record exists for this address, however old.
+            strSql.Append("select * from VoteConfig where IP=?");
+            OleDbDataReader dr = Helper.ExecuteOdr(strSql.ToString(), Helper.Param(ip));
+            if (dr.Read())
+            {
+                IsVote = true;
+            }
+            dr.Close();
+            return IsVote;
+        }
+
+        /// <summary>
+        /// 根据日期差为1判断是否已经被禁票
+        /// </summary>
+        public bool IsExistByDateDiff(string ip)
+        {
+            bool IsVote = false;
+            strSql = new StringBuilder();
+            strSql.Append("select * from VoteConfig where IP=?");
+            // datediff('d', ...) counts day boundaries crossed. LastTime on the 3rd with now on
+            // the 5th gives 2 and matches; now on the 4th gives 1 and does not. So this is true
+            // only for records from two or more calendar days ago.
+            strSql.Append(" and datediff('d',LastTime,Now()) > 1 ");
+            OleDbDataReader dr = Helper.ExecuteOdr(strSql.ToString(), Helper.Param(ip));
+            if (dr.Read())
+            {
+                IsVote = true;
+            }
+            dr.Close();
+            return IsVote;
+        }
+
+        /// <summary>
+        /// 获得数据列表
+        /// </summary>
+        public OleDbDataReader GetList(string strSql)
+        {
+            OleDbDataReader odr = Helper.ExecuteOdr(strSql);
+            odr.Close();
+            return odr;
+        }
+
+
+        /// <summary>
+        /// 增加一条数据
+        /// </summary>
+        public int Add(SellaLor.Model.VoteConfig model)
+        {
+            strSql = new StringBuilder();
+            string ip = model.IP;
+            // LastTime comes from the database clock through Now(), not from the web server's
+            // time.
+            strSql.Append("insert into VoteConfig(IP,LastTime)values(?,Now())");
+            int result = Helper.DB_ExecuteNonQuery(strSql.ToString(), Helper.Param(ip));
+            return result;
+        }
+
+        /// <summary>
+        /// 更新一条数据
+        /// </summary>
+        public int Update(string strSql)
+        {
+            int result = Helper.DB_ExecuteNonQuery(strSql);
+            return result;
+        }
+        /// <summary>
+        /// 更新一条数据
+        /// </summary>
+        private int Update(string strSql, params OleDbParameter[] parms)
+        {
+            int result = Helper.DB_ExecuteNonQuery(strSql, parms);
+            return result;
+        }
+        /// <summary>
+        /// 更新一条数据
+        /// </summary>
+        public int Update(SellaLor.Model.VoteConfig model)
+        {
+            int id = model.ID;
+            string ip = model.IP;
+            DateTime date = model.LastTime;
+            // ID is inline. The date goes through Param, so it is sent as text in the current
+            // culture's format.
+            string strSql = "update VoteConfig set IP=?, LastTime=? where ID=" + id;
+            return Update(strSql, Helper.Param(ip), Helper.Param(date));
+        }
+        /// <summary>
+        /// 重置投票记录,请求下次投票时间至避投后第2天
+        /// </summary>
+        public int ResetLastDate(string ip)
+        {
+            strSql = new StringBuilder();
+            // Every row with this address is updated. If there is none, 0 is returned and no row
+            // is added.
+            strSql.Append("update VoteConfig set LastTime=Now() where IP=?");
+            return Update(strSql.ToString(), Helper.Param(ip));
+        }
+
+        #endregion  BasicMethod
+
+    }
+}
