@@ -64,6 +64,13 @@ namespace SellaLor.AccessDAL
             odr.Close();
             return odr;
         }
+        /// <summary>
+        /// 获得一条投票记录，调用者负责关闭
+        /// </summary>
+        public OleDbDataReader GetList(int id)
+        {
+            return Helper.ExecuteOdr("select * from VoteConfig where ID=?", Helper.Param(id));
+        }
 
 
         /// <summary>

@@ -93,7 +93,7 @@ namespace SellaLor.BLL
 		/// <returns></returns>
 		public void BindAllDesc(WebControl wc,AspNetPager asper)
 		{
-			DataTable dt=dal.GetAll();//获得表数据
+			DataTable dt=dal.GetAllDesc();//获得表数据
 			PagedDataSource pds=new PagedDataSource();
 			pds.AllowPaging=true;
       pds.PageSize=asper.PageSize;

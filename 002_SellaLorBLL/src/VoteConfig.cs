@@ -5,6 +5,7 @@ using System.Web.UI;
 using SellaLor.Utility;
 using System.Web.UI.WebControls;
 using System.Data.SqlClient;
+using System.Data.OleDb;
 
 namespace SellaLor.BLL
 {
@@ -23,7 +24,7 @@ namespace SellaLor.BLL
 
 		#region  BasicMethod
 
-		public System.Data.OleDb.OleDbDataReader GetList(int id)
+		public OleDbDataReader GetList(int id)
 		{
 			return dal.GetList(id);
 		}

@@ -1,0 +1,79 @@
+using System;
+using System.IO;
+using System.Web;
+using System.Web.Hosting;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace SellaLor.Tests
+{
+	/// <summary>
+	/// Hosts the project's site settings in ASP.NET, as the example does, and runs each test inside
+	/// a request of that application, on an empty database.
+	/// </summary>
+	public class Site : MarshalByRefObject
+	{
+		private static Site host;
+
+		public static void Run(Action test)
+		{
+			Run(test, null);
+		}
+
+		public static void Run(Action test, string cookie)
+		{
+			if (host == null)
+			{
+				// CodeBase, not Location: the runner may load the tests from a shadow copy.
+				string dir = Path.GetDirectoryName(new Uri(typeof(Site).Assembly.CodeBase).LocalPath);
+				string siteDir = Path.Combine(dir, "site");
+				Directory.CreateDirectory(Path.Combine(siteDir, "bin"));
+				Directory.CreateDirectory(Path.Combine(siteDir, "App_Data"));
+				foreach (string dll in Directory.GetFiles(dir, "*.dll"))
+					File.Copy(dll, Path.Combine(siteDir, "bin", Path.GetFileName(dll)), true);
+				host = (Site)ApplicationHost.CreateApplicationHost(typeof(Site), "/SellaLor", siteDir);
+			}
+			host.RunInRequest(test, cookie);
+		}
+
+		public void RunInRequest(Action test, string cookie)
+		{
+			HttpContext.Current = new HttpContext(new Request(cookie));
+			try
+			{
+				File.Delete(HttpContext.Current.Server.MapPath("~/App_Data/SellaLor.mdb"));
+				test();
+			}
+			catch (Exception e)
+			{
+				// Assertion exceptions are not serializable, so only their text crosses the domains.
+				throw new Exception(e.ToString());
+			}
+			finally
+			{
+				HttpContext.Current = null;
+			}
+		}
+
+		public override object InitializeLifetimeService()
+		{
+			return null;
+		}
+
+		private class Request : SimpleWorkerRequest
+		{
+			private readonly string cookie;
+
+			public Request(string cookie) : base("Default.aspx", "", new StringWriter())
+			{
+				this.cookie = cookie;
+			}
+
+			public override string GetKnownRequestHeader(int index)
+			{
+				return index == HeaderCookie ? cookie : base.GetKnownRequestHeader(index);
+			}
+		}
+	}
+}
