@@ -16,6 +16,9 @@ namespace SellaLor.Tests
 				DataTable dt = news.BindList(5, 3);
 				Assert.Equal(2, dt.Rows.Count);
 				Assert.Equal("Second", dt.Rows[1]["NewsTitle"]);
+				System.Web.UI.WebControls.GridView grid = new System.Web.UI.WebControls.GridView();
+				news.BindAll(grid);
+				Assert.Contains("<td>Second</td>", Site.Html(grid));
 			});
 		}
 	}

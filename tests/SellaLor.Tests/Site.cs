@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Web;
 using System.Web.Hosting;
+using System.Web.UI;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -54,6 +55,16 @@ namespace SellaLor.Tests
 			{
 				HttpContext.Current = null;
 			}
+		}
+
+		/// <summary>
+		/// The HTML of a bound control, such as a GridView given to a Bind method.
+		/// </summary>
+		public static string Html(Control control)
+		{
+			StringWriter writer = new StringWriter();
+			control.RenderControl(new HtmlTextWriter(writer));
+			return writer.ToString();
 		}
 
 		public override object InitializeLifetimeService()
