@@ -68,7 +68,7 @@ namespace SellaLor.AccessDAL
             strSql = new StringBuilder();
             strSql.Append("select * from Menu");
 
-            return GetList(strSql.ToString());
+            return Execute(strSql.ToString());
 
         }
         /// <summary>
