@@ -203,7 +203,7 @@ namespace SellaLor.AccessDAL
             }
             else
             {
-                strSql.Append("select top " + pagesize + " a.*,c.classname as cn from contentinfo a,classdetail b,classmaster c where a.classid=b.classid and b.classno=c.classno and c.classno=" + ToNumber(classNo) + " and a.ID not in(select top " + pagesize * curpage + " ID from contentInfo)  order by a.addtime desc");
+                strSql.Append("select top " + pagesize + " a.*,c.classname as cn from contentinfo a,classdetail b,classmaster c where a.classid=b.classid and b.classno=c.classno and c.classno=" + ToNumber(classNo) + " and a.ID not in(select top " + pagesize * curpage + " a.ID from contentinfo a,classdetail b,classmaster c where a.classid=b.classid and b.classno=c.classno and c.classno=" + ToNumber(classNo) + " order by a.addtime desc)  order by a.addtime desc");
             }
             return Helper.Fill(strSql.ToString());
 
@@ -221,7 +221,7 @@ namespace SellaLor.AccessDAL
             }
             else
             {
-                strSql.Append("select top " + pagesize + " * from contentInfo where classId=" + ToNumber(classId) + " and ID not in(select top " + pagesize * curpage + " ID from contentInfo) order by addtime desc");
+                strSql.Append("select top " + pagesize + " * from contentInfo where classId=" + ToNumber(classId) + " and ID not in(select top " + pagesize * curpage + " ID from contentInfo where classId=" + ToNumber(classId) + " order by addtime desc) order by addtime desc");
             }
             dt = Helper.Fill(strSql.ToString());
             return dt;
@@ -279,7 +279,7 @@ namespace SellaLor.AccessDAL
             }
             else
             {
-                strSql.Append("select top " + pagesize + " * from contentInfo where " + query + "  and ID not in(select top " + pagesize * curpage + " Id from contentinfo) order by addtime desc");
+                strSql.Append("select top " + pagesize + " * from contentInfo where " + query + "  and ID not in(select top " + pagesize * curpage + " Id from contentinfo where " + query + " order by addtime desc) order by addtime desc");
             }
 
             return Helper.Fill(strSql.ToString());
