@@ -33,8 +33,8 @@ namespace SellaLor.AccessDAL
                 model.ClassID = (int)odr[2];
                 model.ClassName = odr[3].ToString();
                 model.IsContentInfo = (bool)odr[4];
-                odr.Close();
             }
+            odr.Close();
 
             return model;
         }

@@ -25,19 +25,25 @@ namespace SellaLor.AccessDAL
             strSql.Append("select * from ContentInfo where ID=" + id);
             OleDbDataReader odr = Helper.ExecuteOdr(strSql.ToString());
             Model.ContentInfo model = new Model.ContentInfo();
-            if (odr.Read())
+            try
             {
-                model.ID=Convert.ToInt32(odr[0]);
-                model.Title=odr[1].ToString();
-                model.Content=odr[2].ToString();
-                model.Author=odr[3].ToString();
-                model.AddTime = odr[4].ToString();
-                model.ClassID=Convert.ToInt32(odr[5]);
-                model.ClassName=odr[6].ToString();
-                model.Hit=Convert.ToInt32(odr[7]);
+                if (odr.Read())
+                {
+                    model.ID=Convert.ToInt32(odr[0]);
+                    model.Title=odr[1].ToString();
+                    model.Content=odr[2].ToString();
+                    model.Author=odr[3].ToString();
+                    model.AddTime = odr[4].ToString();
+                    model.ClassID=Convert.ToInt32(odr[5]);
+                    model.ClassName=odr[6].ToString();
+                    model.Hit=Convert.ToInt32(odr[7]);
 
+                }
             }
-            odr.Close();
+            finally
+            {
+                odr.Close();
+            }
             return model;
         }
         /// <summary>

@@ -30,23 +30,29 @@ namespace SellaLor.AccessDAL
             OleDbDataReader dr = Helper.ExecuteOdr(strSql.ToString());
             SellaLor.Model.ContentInfoWithPic model = new SellaLor.Model.ContentInfoWithPic();
             // Only the first row is read; a missing id gives a model with default field values.
-            if(dr.Read())
+            try
             {
-                // Columns are read by position: ID, Title, Content, Author, AddTime, ClassID,
-                // ClassName, Hit, ImgUrl.
-                model.ID = Convert.ToInt32(dr[0]);
-                model.Title = dr[1].ToString();
-                model.Content = dr[2].ToString();
-                model.Author = dr[3].ToString();
-                model.AddTime = dr[4].ToString();
-                // Convert.ToInt32 throws on DBNull, so ClassID and Hit must hold values in the
-                // row.
-                model.ClassID = Convert.ToInt32(dr[5]);
-                model.ClassName = dr[6].ToString();
-                model.Hit = Convert.ToInt32(dr[7]);
-                model.ImgUrl = dr[8].ToString();
+                if(dr.Read())
+                {
+                    // Columns are read by position: ID, Title, Content, Author, AddTime, ClassID,
+                    // ClassName, Hit, ImgUrl.
+                    model.ID = Convert.ToInt32(dr[0]);
+                    model.Title = dr[1].ToString();
+                    model.Content = dr[2].ToString();
+                    model.Author = dr[3].ToString();
+                    model.AddTime = dr[4].ToString();
+                    // Convert.ToInt32 throws on DBNull, so ClassID and Hit must hold values in the
+                    // row.
+                    model.ClassID = Convert.ToInt32(dr[5]);
+                    model.ClassName = dr[6].ToString();
+                    model.Hit = Convert.ToInt32(dr[7]);
+                    model.ImgUrl = dr[8].ToString();
+                }
             }
-            dr.Close();
+            finally
+            {
+                dr.Close();
+            }
             return model;
             
 		}

@@ -83,7 +83,7 @@ namespace SellaLor.AccessDAL
             strSql = new StringBuilder();
             strSql.Append("UPDATE [Employees] ");
             strSql.Append("  SET [Job] = '" + Escape(model.Job) + "', [Name] = '" + Escape(model.Name) + "', [Sex] = '" + Escape(model.Sex) + "',[Degree] ='"
-            + Escape(model.Degree) + "', [Marrary] = '" + Escape(model.Marrary) + "',Borth='" + Escape(model.Borth) + "',High='" + Escape(model.High) + "',College='" + Escape(model.College) + "',Degree='" + Escape(model.Degree) + "',profession='" + Escape(model.profession) + "',GraduateDate='"
+            + Escape(model.Degree) + "', [Marrary] = '" + Escape(model.Marrary) + "',Borth='" + Escape(model.Borth) + "',High='" + Escape(model.High) + "',College='" + Escape(model.College) + "',profession='" + Escape(model.profession) + "',GraduateDate='"
             + Escape(model.GraduateDate) + "',Domicile='" + Escape(model.Domicile) + "',EducationExp='" + Escape(model.EducationExp) + "',WorkExp='"
             + Escape(model.WorkExp) + "',Phone='" + Escape(model.Phone) + "',Mobile='" + Escape(model.Mobile) + "',Email='" + Escape(model.Email) + "',Addr='"
             + Escape(model.Addr) + "',Zip='" + Escape(model.Zip) + "'");

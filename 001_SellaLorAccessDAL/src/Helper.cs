@@ -28,7 +28,7 @@ namespace SellaLor.AccessDAL
         /// </summary>
         private static string connectionString = System.Configuration.ConfigurationManager.ConnectionStrings["AccessConnStr1"].ToString() + System.Web.HttpContext.Current.Server.MapPath(appPath + "/App_Data/SellaLor.mdb");
         /// <summary>
-        /// Open and Close work on this single shared field; Fill replaces it on every call.
+        /// Open and Close work on this single shared field.
         /// </summary>
         private static OleDbConnection conn;
 
@@ -125,6 +125,7 @@ namespace SellaLor.AccessDAL
             }
             catch (OleDbException e)
             {
+                conn.Close();
                 throw e;
             }
         }
@@ -135,7 +136,15 @@ namespace SellaLor.AccessDAL
             OleDbCommand cmd = new OleDbCommand(SqlStr, conn);
             cmd.Parameters.AddRange(parms);
             conn.Open();
-            return cmd.ExecuteReader(CommandBehavior.CloseConnection);
+            try
+            {
+                return cmd.ExecuteReader(CommandBehavior.CloseConnection);
+            }
+            catch (OleDbException e)
+            {
+                conn.Close();
+                throw e;
+            }
         }
 
 
@@ -178,24 +187,28 @@ namespace SellaLor.AccessDAL
 
         public static DataTable Fill(string strSql)
         {
-            // Each call opens a new connection into the shared field and closes it after filling.
-            Open();
-            OleDbDataAdapter myda = new OleDbDataAdapter(strSql, conn);
-            DataTable dt = new DataTable();
-            myda.Fill(dt);
-            Close();
-            return dt;
+            // Each call opens a connection of its own and closes it after filling.
+            using (OleDbConnection conn = new OleDbConnection(connectionString))
+            {
+                conn.Open();
+                OleDbDataAdapter myda = new OleDbDataAdapter(strSql, conn);
+                DataTable dt = new DataTable();
+                myda.Fill(dt);
+                return dt;
+            }
         }
 
         public static DataTable Fill(string strSql, params OleDbParameter[] parms)
         {
-            Open();
-            OleDbDataAdapter myda = new OleDbDataAdapter(strSql, conn);
-            myda.SelectCommand.Parameters.AddRange(parms);
-            DataTable dt = new DataTable();
-            myda.Fill(dt);
-            Close();
-            return dt;
+            using (OleDbConnection conn = new OleDbConnection(connectionString))
+            {
+                conn.Open();
+                OleDbDataAdapter myda = new OleDbDataAdapter(strSql, conn);
+                myda.SelectCommand.Parameters.AddRange(parms);
+                DataTable dt = new DataTable();
+                myda.Fill(dt);
+                return dt;
+            }
         }
 
         /// <summary>

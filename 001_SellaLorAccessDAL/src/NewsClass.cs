@@ -28,8 +28,8 @@ namespace SellaLor.AccessDAL
             {
                 model.ID = (int)odr[0];
                 model.ClassName = odr[1].ToString();
-                odr.Close();
             }
+            odr.Close();
 
             return model;
         }

@@ -38,7 +38,7 @@ namespace SellaLor.AccessDAL
 
             strSql = new StringBuilder();
             strSql.Append("UPDATE [OnlineRegistration] ");
-            strSql.Append("SET [Name] = '" + Escape(model.Name) + "', [Address] = '" + Escape(model.Address) + "', [Sex] = '" + Escape(model.Sex) + "', [Phone] = '" + Escape(model.Phone) + "', [DetailOrder] = '" + Escape(model.DetailOrder) + "', [PublishedDate] = '" + model.PublishedDate + "', [IsAdmitted] = '" + model.IsAdmitted + "' WHERE [ID] = " + model.ID + "");
+            strSql.Append("SET [Name] = '" + Escape(model.Name) + "', [Address] = '" + Escape(model.Address) + "', [Sex] = '" + Escape(model.Sex) + "', [Phone] = '" + Escape(model.Phone) + "', [EMail] = '" + Escape(model.EMail) + "', [DetailOrder] = '" + Escape(model.DetailOrder) + "', [PublishedDate] = '" + model.PublishedDate + "', [IsAdmitted] = '" + model.IsAdmitted + "' WHERE [ID] = " + model.ID + "");
 
             return Helper.DB_ExecuteNonQuery(strSql.ToString());
         }
@@ -82,17 +82,23 @@ namespace SellaLor.AccessDAL
             strSql.Append(" where ID=" + id );
             OleDbDataReader odr = Helper.ExecuteOdr(strSql.ToString());
             SellaLor.Model.OnlineRegistration model = new SellaLor.Model.OnlineRegistration();
-            if (odr.Read())
+            try
             {
-                model.ID = Convert.ToInt32(odr[0]);
-                model.Name = odr[1].ToString();
-                model.Address = odr[2].ToString();
-                model.Sex = odr[3].ToString();
-                model.Phone = odr[4].ToString();
-                model.EMail = odr[5].ToString();
-                model.DetailOrder = odr[6].ToString();
-                model.PublishedDate =Convert.ToDateTime(odr[7]);
-                model.IsAdmitted = Convert.ToBoolean(odr[8]);
+                if (odr.Read())
+                {
+                    model.ID = Convert.ToInt32(odr[0]);
+                    model.Name = odr[1].ToString();
+                    model.Address = odr[2].ToString();
+                    model.Sex = odr[3].ToString();
+                    model.Phone = odr[4].ToString();
+                    model.EMail = odr[5].ToString();
+                    model.DetailOrder = odr[6].ToString();
+                    model.PublishedDate =Convert.ToDateTime(odr[7]);
+                    model.IsAdmitted = Convert.ToBoolean(odr[8]);
+                }
+            }
+            finally
+            {
                 odr.Close();
             }
             return model;

@@ -75,8 +75,8 @@ namespace SellaLor.AccessDAL
                 model.Description = odr[2].ToString();
                 model.ClassName = odr[1].ToString();
                 model.ID = Convert.ToInt32(odr[0]);
-                odr.Close();
             }
+            odr.Close();
 
             return model;
         }

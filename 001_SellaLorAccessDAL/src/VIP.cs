@@ -37,7 +37,7 @@ namespace SellaLor.AccessDAL
 
             if (odr.Read())
             {
-
+                eMode.ID = Convert.ToInt32(odr[0]);
                 eMode.UserName = odr[1].ToString();
                 eMode.Password = odr[2].ToString();
                 eMode.PwdProblem = odr[3].ToString();
@@ -198,7 +198,7 @@ namespace SellaLor.AccessDAL
         public string ChangePwd(string UserName, string NewPwd, string OldPwd)
         {
             string result = "";
-            string strSql = "select ID from VIP where UserName='" + Escape(UserName) + "' and Password='" + Escape(OldPwd) + "'";
+            string strSql = "select ID from VIP where UserName='" + Escape(UserName) + "' and [Password]='" + Escape(OldPwd) + "'";
             OleDbDataReader odr = Helper.ExecuteOdr(strSql);
             bool found = odr.Read();
             odr.Close();

@@ -56,12 +56,11 @@ namespace SellaLor.AccessDAL
         }
 
         /// <summary>
-        /// 获得数据列表
+        /// 获得数据列表，调用者负责关闭
         /// </summary>
         public OleDbDataReader GetList(string strSql)
         {
             OleDbDataReader odr = Helper.ExecuteOdr(strSql);
-            odr.Close();
             return odr;
         }
         /// <summary>

@@ -46,7 +46,8 @@ namespace SellaLor
         /// </summary>
         public OleDbDataReader ExecuteReader(CommandBehavior behavior)
         {
-            return OleDbException.Wrap(() => new OleDbDataReader(Create().ExecuteReader(behavior)));
+            SqliteCommand command = Create();
+            return OleDbException.Wrap(() => new OleDbDataReader(command, command.ExecuteReader(behavior)));
         }
 
         public void Dispose()

@@ -7,10 +7,15 @@ namespace SellaLor
 {
     public sealed class OleDbDataReader : IDisposable
     {
+        private readonly SqliteCommand command;
         private readonly SqliteDataReader inner;
 
-        internal OleDbDataReader(SqliteDataReader inner)
+        /// <summary>
+        /// The reader owns its command: SQLite keeps the file open until the command is disposed.
+        /// </summary>
+        internal OleDbDataReader(SqliteCommand command, SqliteDataReader inner)
         {
+            this.command = command;
             this.inner = inner;
         }
 
@@ -32,6 +37,7 @@ namespace SellaLor
         public void Close()
         {
             inner.Close();
+            command.Dispose();
         }
 
         public void Dispose()

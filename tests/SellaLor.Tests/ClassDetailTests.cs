@@ -22,6 +22,8 @@ namespace SellaLor.Tests
 				Model.ClassDetail model = columns.GetModel(1);
 				Assert.Equal(new object[] { 1, 10, "News", true }, new object[] { model.ClassNO, model.ClassID, model.ClassName, model.IsContentInfo });
 				Assert.False(columns.GetModel(2).IsContentInfo);
+				Assert.Equal(0, columns.GetModel(4).ID);
+				Assert.Equal(0, Site.OpenDatabaseFiles());
 				model.ClassName = "Events";
 				Assert.Equal(1, columns.Update(model));
 				Assert.Equal("Events", columns.GetModel(1).ClassName);

@@ -1,3 +1,5 @@
+using System;
+using System.Threading;
 using Xunit;
 
 namespace SellaLor.Tests
@@ -20,6 +22,34 @@ namespace SellaLor.Tests
 				Assert.Equal(2, links.GetAll().Rows.Count);
 				Assert.Single(links.GetListByTop(1).Rows);
 				Assert.Equal(2, links.GetListByTop(5).Rows.Count);
+			});
+		}
+
+		[Fact]
+		public void ListingsInTwoRequestsAtOnceEachKeepTheirConnection()
+		{
+			Site.Run(() =>
+			{
+				new BLL.Links().Add(new Model.Links { LinkName = "Uni" });
+				Exception error = null;
+				ThreadStart list = () =>
+				{
+					try
+					{
+						BLL.Links links = new BLL.Links();
+						for (int i = 0; i < 200; i++)
+							Assert.Single(links.GetAll().Rows);
+					}
+					catch (Exception e)
+					{
+						error = e;
+					}
+				};
+				Thread other = new Thread(list);
+				other.Start();
+				list();
+				other.Join();
+				Assert.Null(error);
 			});
 		}
 	}

@@ -18,6 +18,8 @@ namespace SellaLor.Tests
 				classes.Update(new Model.NewsClass { ID = 2, ClassName = "Global" });
 				classes.Delete(3);
 				Assert.Equal("Global", classes.GetModel(2).ClassName);
+				Assert.Equal(0, classes.GetModel(3).ID);
+				Assert.Equal(0, Site.OpenDatabaseFiles());
 				Assert.Equal(2, classes.GetAll().Rows.Count);
 				Assert.Single(classes.GetListByTop(1).Rows);
 				GridView grid = new GridView();

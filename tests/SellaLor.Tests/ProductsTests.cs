@@ -17,6 +17,8 @@ namespace SellaLor.Tests
 				classes.Delete(1);
 				Model.ProductsClass mugs = classes.GetModel(3);
 				Assert.Equal("Mugs clay", mugs.ClassName + " " + mugs.Description);
+				Assert.Null(classes.GetModel(1).ClassName);
+				Assert.Equal(0, Site.OpenDatabaseFiles());
 				Assert.Equal(2, classes.GetAll().Rows.Count);
 				Assert.Single(classes.GetListByTop(1).Rows);
 				GridView grid = new GridView();

@@ -34,10 +34,12 @@ namespace SellaLor.Tests
 				Assert.True(regs.GetModel(1).IsAdmitted);
 				Assert.False(regs.GetModel(2).IsAdmitted);
 				Assert.Equal("Bob@x", regs.GetModel(2).EMail);
-				regs.Update(new Model.OnlineRegistration { ID = 2, Name = "Bobby", Address = "Hill", Sex = "M", Phone = "555", DetailOrder = "cv", PublishedDate = day.AddDays(2), IsAdmitted = true });
+				regs.Update(new Model.OnlineRegistration { ID = 2, Name = "Bobby", Address = "Hill", Sex = "M", Phone = "555", EMail = "bob@y", DetailOrder = "cv", PublishedDate = day.AddDays(2), IsAdmitted = true });
 				regs.Delete(3);
+				Assert.Null(regs.GetModel(3).Name);
+				Assert.Equal(0, Site.OpenDatabaseFiles());
 				Model.OnlineRegistration bob = regs.GetModel(2);
-				Assert.Equal("Bobby Hill M 555 cv", string.Join(" ", bob.Name, bob.Address, bob.Sex, bob.Phone, bob.DetailOrder));
+				Assert.Equal("Bobby Hill M 555 bob@y cv", string.Join(" ", bob.Name, bob.Address, bob.Sex, bob.Phone, bob.EMail, bob.DetailOrder));
 				Assert.Equal(day.AddDays(2), bob.PublishedDate);
 				Assert.True(bob.IsAdmitted);
 				Assert.Equal(2, regs.GetAll().Rows.Count);

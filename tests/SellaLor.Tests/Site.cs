@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Runtime.InteropServices;
+using System.Text;
 using System.Web;
 using System.Web.Hosting;
 using System.Web.UI;
@@ -66,6 +68,27 @@ namespace SellaLor.Tests
 			control.RenderControl(new HtmlTextWriter(writer));
 			return writer.ToString();
 		}
+
+		/// <summary>
+		/// How many of this process's open files are the site's database: a connection left open
+		/// keeps one.
+		/// </summary>
+		public static int OpenDatabaseFiles()
+		{
+			string database = HttpContext.Current.Server.MapPath("~/App_Data/SellaLor.mdb");
+			byte[] target = new byte[4096];
+			int count = 0;
+			foreach (string fd in Directory.GetFiles("/proc/self/fd"))
+			{
+				int length = readlink(fd, target, target.Length);
+				if (length > 0 && Encoding.UTF8.GetString(target, 0, length) == database)
+					count++;
+			}
+			return count;
+		}
+
+		[DllImport("libc")]
+		private static extern int readlink(string path, byte[] buffer, int size);
 
 		public override object InitializeLifetimeService()
 		{

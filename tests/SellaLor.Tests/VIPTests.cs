@@ -26,7 +26,10 @@ namespace SellaLor.Tests
 				Assert.Equal("222", m.Mobile);
 				Assert.Equal("bob", vip.GetList(bob).Rows[0]["UserName"]);
 				Assert.Equal(2, vip.GetList(1, 2).Rows.Count);
-				Assert.Equal(1, vip.Update(new Model.VIP { ID = bob, UserName = "bobby", Password = "pb2", Email = "b@y" }));
+				m.UserName = "bobby";
+				m.Password = "pb2";
+				m.Email = "b@y";
+				Assert.Equal(1, vip.Update(m));
 				Assert.True(vip.Login("bobby", "pb2"));
 				Assert.Equal(1, vip.ChangePwd(bob, "pb3"));
 				Assert.True(vip.Login("bobby", "pb3"));

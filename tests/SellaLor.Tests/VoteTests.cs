@@ -71,6 +71,10 @@ namespace SellaLor.Tests
 				Assert.Equal(DateTime.Today, Convert.ToDateTime(r[2]).Date);
 				r.Close();
 				Assert.False(config.GetList(3).Read());
+				r = new AccessDAL.VoteConfig().GetList("select IP from VoteConfig where ID=1");
+				Assert.True(r.Read());
+				Assert.Equal("1.1.1.1", r[0]);
+				r.Close();
 			});
 		}
 
