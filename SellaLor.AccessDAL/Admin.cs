@@ -24,17 +24,15 @@ namespace SellaLor.AccessDAL
             // On a match the found ID is written back into the caller's model through ref. With no
             // match, model.ID is left unchanged.
             bool IsExist = false;
-            string AdminName = model.AdminName;
-            string AdminPwd = model.AdminPwd;
             strSql = new StringBuilder();
             //管理员是否存在？
             strSql.Append("select ID from Admin where AdminName=? and AdminPwd=?");
-            object IsE = Helper.DB_ExecuteScalar(strSql.ToString(), Helper.Param(AdminName), Helper.Param(AdminPwd));
+            object cmdResult = Helper.DB_ExecuteScalar(strSql.ToString(), Helper.Param(model.AdminName), Helper.Param(model.AdminPwd));
             // DB_ExecuteScalar returns null both when no row matches and when the value is DBNull.
-            if (IsE != null)
+            if (cmdResult != null)
             {
                 // If several rows match, ExecuteScalar gives the ID from the first one.
-                model.ID = Convert.ToInt32(IsE);
+                model.ID = Convert.ToInt32(cmdResult);
                 IsExist = true;
             }
             else

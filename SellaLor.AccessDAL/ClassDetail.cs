@@ -214,7 +214,6 @@ namespace SellaLor.AccessDAL
         public DataTable ContentInfo(string classId, int pagesize, int curpage)
         {
             strSql = new StringBuilder();
-            DataTable dt;
             if (curpage == 0)
             {
                 strSql.Append("select top " + pagesize + " * from contentInfo where classId=" + ToNumber(classId) + " order by addtime desc");
@@ -223,8 +222,7 @@ namespace SellaLor.AccessDAL
             {
                 strSql.Append("select top " + pagesize + " * from contentInfo where classId=" + ToNumber(classId) + " and ID not in(select top " + pagesize * curpage + " ID from contentInfo where classId=" + ToNumber(classId) + " order by addtime desc) order by addtime desc");
             }
-            dt = Helper.Fill(strSql.ToString());
-            return dt;
+            return Helper.Fill(strSql.ToString());
 
         }
         public DataTable GetTitle(string classId)

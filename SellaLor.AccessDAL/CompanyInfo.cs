@@ -70,13 +70,10 @@ namespace SellaLor.AccessDAL
 		/// </summary>
 		public int Update(SellaLor.Model.CompanyInfo model)
 		{
-            int id = model.ID;
-            string content = model.InfoContent;
             strSql = new StringBuilder();
             // Only InfoContent changes; InfoTitle in the model is not written.
-            strSql.Append("update CompanyInfo set InfoContent=? where ID=" + id);
-            int result= Helper.DB_ExecuteNonQuery(strSql.ToString(), Helper.Param(content));
-            return result;
+            strSql.Append("update CompanyInfo set InfoContent=? where ID=" + model.ID);
+            return Helper.DB_ExecuteNonQuery(strSql.ToString(), Helper.Param(model.InfoContent));
 		}
 
 		#endregion  BasicMethod

@@ -79,8 +79,7 @@ namespace SellaLor.AccessDAL
             strSql.Append("update ContentInfo ");
             strSql.Append(strSet);
             strSql.Append(" where ID="+id);
-            int rowsAffected=Helper.DB_ExecuteNonQuery(strSql.ToString());
-            return rowsAffected;
+            return Helper.DB_ExecuteNonQuery(strSql.ToString());
         }
         public int Update(SellaLor.Model.ContentInfo model)
         {

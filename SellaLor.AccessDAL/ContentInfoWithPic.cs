@@ -139,8 +139,7 @@ namespace SellaLor.AccessDAL
             strSql = new StringBuilder();
             strSql.Append("select count(*) from ContentInfoWithPic");
             // Helper turns an empty or DBNull result into null, and Convert.ToInt32(null) gives 0.
-            int result = Convert.ToInt32(Helper.DB_ExecuteScalar(strSql.ToString()));
-            return result;
+            return Convert.ToInt32(Helper.DB_ExecuteScalar(strSql.ToString()));
 		}
 		/// <summary>
 		/// 查询记录数
@@ -150,8 +149,7 @@ namespace SellaLor.AccessDAL
             strSql = new StringBuilder();
             strSql.Append("select count(*) from ContentInfoWithPic");
             strSql.Append(" where ClassID="+ClassId);
-            int result = Convert.ToInt32(Helper.DB_ExecuteScalar(strSql.ToString()));
-            return result;
+            return Convert.ToInt32(Helper.DB_ExecuteScalar(strSql.ToString()));
 		}
 		/// <summary>
 		/// 获得数据列表

@@ -69,9 +69,7 @@ namespace SellaLor.AccessDAL
             + Escape(model.Degree) + "','" + Escape(model.profession) + "','" + Escape(model.GraduateDate) + "','" + Escape(model.Domicile) + "','" + Escape(model.EducationExp) + "','" + Escape(model.WorkExp) + "','"
             + Escape(model.Phone) + "','" + Escape(model.Mobile) + "','" + Escape(model.Email) + "','" + Escape(model.Addr) + "','" + Escape(model.Zip) + "','" + Escape(model.ISadmitted) + "')");
 
-            int flag = Helper.DB_ExecuteNonQuery(strSql.ToString());
-
-            return flag;
+            return Helper.DB_ExecuteNonQuery(strSql.ToString());
         }
 
         /// <summary>
@@ -115,9 +113,7 @@ namespace SellaLor.AccessDAL
             strSql = new StringBuilder();
             strSql.Append("SELECT * FROM [Employees]");
 
-            DataTable dt = Helper.Fill(strSql.ToString());
-
-            return dt;
+            return Helper.Fill(strSql.ToString());
 
         }
 
@@ -130,10 +126,7 @@ namespace SellaLor.AccessDAL
             strSql = new StringBuilder();
             strSql.Append("select * from [Employees]");
             strSql.Append(" where ID=" + id);
-            DataTable emps = new DataTable();
-            emps = Helper.Fill(strSql.ToString());
-
-            return emps;
+            return Helper.Fill(strSql.ToString());
         }
         #endregion
 

@@ -24,11 +24,10 @@ namespace SellaLor.AccessDAL
             // Ten markers are bound in the same order as the column list. AddTime is sent as text,
             // like every Param value.
             strSql.Append("(?,?,?,?,?,?,?,?,?,?)");
-            int result = Helper.DB_ExecuteNonQuery(strSql.ToString(), Helper.Param(model.FeedTitle), Helper.Param(model.FeedContent),
+            return Helper.DB_ExecuteNonQuery(strSql.ToString(), Helper.Param(model.FeedTitle), Helper.Param(model.FeedContent),
                 Helper.Param(model.CompanyName), Helper.Param(model.CompanyAddress), Helper.Param(model.Zip),
                 Helper.Param(model.Contactor), Helper.Param(model.Phone), Helper.Param(model.Mobile),
                 Helper.Param(model.Email), Helper.Param(model.AddTime));
-            return result;
 		}
 		/// <summary>
 		/// 删除一条数据
@@ -38,8 +37,7 @@ namespace SellaLor.AccessDAL
             strSql = new StringBuilder();
             strSql.Append("delete from Feed ");
             strSql.Append(" where ID=" + id);
-            int result = Helper.DB_ExecuteNonQuery(strSql.ToString());
-            return result;
+            return Helper.DB_ExecuteNonQuery(strSql.ToString());
 		}
 		/// <summary>
 		/// 查询记录数
@@ -50,8 +48,7 @@ namespace SellaLor.AccessDAL
             // Param turns a null contactor into an empty string, so null counts rows whose
             // Contactor is empty, not rows where it is NULL.
             strSql.Append("select count (*) from Feed where Contactor=?");
-            int result = Convert.ToInt32(Helper.DB_ExecuteScalar(strSql.ToString(), Helper.Param(contactor)));
-            return result;
+            return Convert.ToInt32(Helper.DB_ExecuteScalar(strSql.ToString(), Helper.Param(contactor)));
 		}
 		/// <summary>
 		/// 查询记录数
@@ -60,8 +57,7 @@ namespace SellaLor.AccessDAL
 		{
             strSql = new StringBuilder();
             strSql.Append("select count (*) from Feed ");
-            int result = Convert.ToInt32(Helper.DB_ExecuteScalar(strSql.ToString()));
-            return result;
+            return Convert.ToInt32(Helper.DB_ExecuteScalar(strSql.ToString()));
 		}
 		/// <summary>
 		/// 获得数据列表

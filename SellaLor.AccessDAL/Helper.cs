@@ -120,8 +120,7 @@ namespace SellaLor.AccessDAL
                 conn.Open();
                 // CloseConnection ties the connection to the reader: it closes only when the
                 // caller closes the reader, so every caller has to call Close.
-                OleDbDataReader odr = cmd.ExecuteReader(CommandBehavior.CloseConnection);
-                return odr;
+                return cmd.ExecuteReader(CommandBehavior.CloseConnection);
             }
             catch (OleDbException e)
             {
@@ -160,8 +159,7 @@ namespace SellaLor.AccessDAL
                     try
                     {
                         conn.Open();
-                        int iNumber = cmd.ExecuteNonQuery();
-                        return iNumber;
+                        return cmd.ExecuteNonQuery();
                     }
                     catch (OleDbException e)
                     {

@@ -55,9 +55,8 @@ namespace SellaLor.AccessDAL
             // column order LinkName, LinkUrl, LogoUrl.
             strSql.Append("(?,?,?)");
 
-            int result = Helper.DB_ExecuteNonQuery(strSql.ToString(), Helper.Param(model.LinkName),
+            return Helper.DB_ExecuteNonQuery(strSql.ToString(), Helper.Param(model.LinkName),
                 Helper.Param(model.LinkUrl), Helper.Param(model.LogoUrl));
-            return result;
 		}
 		/// <summary>
 		/// 删除一条数据
@@ -68,8 +67,7 @@ namespace SellaLor.AccessDAL
             strSql.Append("delete from Links ");
             strSql.Append(" where ID=" + id.ToString());
 
-            int result = Helper.DB_ExecuteNonQuery(strSql.ToString());
-            return result;
+            return Helper.DB_ExecuteNonQuery(strSql.ToString());
 		}
 		
 		/// <summary>
@@ -85,9 +83,8 @@ namespace SellaLor.AccessDAL
             // ID is written into the text, so only the three SET values are passed as parameters.
             strSql.Append(" where ID="+model.ID);
 
-            int result = Helper.DB_ExecuteNonQuery(strSql.ToString(), Helper.Param(model.LinkName),
+            return Helper.DB_ExecuteNonQuery(strSql.ToString(), Helper.Param(model.LinkName),
                 Helper.Param(model.LinkUrl), Helper.Param(model.LogoUrl));
-            return result;
 
 
 		}
@@ -99,8 +96,7 @@ namespace SellaLor.AccessDAL
 		{
             strSql = new StringBuilder();
             strSql.Append("select * from Links");
-            DataTable dt = Helper.Fill(strSql.ToString());
-            return dt;
+            return Helper.Fill(strSql.ToString());
 
 		}
 
@@ -112,8 +108,7 @@ namespace SellaLor.AccessDAL
             strSql = new StringBuilder();
             // With top = 5 the query becomes "select top 5 * from Links".
             strSql.Append("select top " + top.ToString() + " * from Links");
-            DataTable dt = Helper.Fill(strSql.ToString());
-            return dt;
+            return Helper.Fill(strSql.ToString());
 		}
 
 		#endregion  BasicMethod

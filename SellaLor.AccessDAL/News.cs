@@ -66,8 +66,7 @@ namespace SellaLor.AccessDAL
             strSql.Append(strSet);
             strSql.Append(" where ID=" + id);
 
-            int result = Helper.DB_ExecuteNonQuery(strSql.ToString());
-            return result;
+            return Helper.DB_ExecuteNonQuery(strSql.ToString());
         }
 		/// <summary>
 		/// 更新记录

@@ -28,10 +28,9 @@ namespace SellaLor.AccessDAL
             // Eight markers follow the column list. Param sends every value as text, including
             // ProductPrice and ProductClassID.
             strSql.Append("(?,?,?,?,?,?,?,?)");
-            int result = Helper.DB_ExecuteNonQuery(strSql.ToString(), Helper.Param(model.ProductName), Helper.Param(model.ProductSummary),
+            return Helper.DB_ExecuteNonQuery(strSql.ToString(), Helper.Param(model.ProductName), Helper.Param(model.ProductSummary),
                 Helper.Param(model.ProductIntroduction), Helper.Param(model.ProductID), Helper.Param(model.ProductPrice),
                 Helper.Param(model.ProductClassID), Helper.Param(model.ProductClassName), Helper.Param(model.ImgUrl));
-            return result;
            
 		}
 		/// <summary>
@@ -42,8 +41,7 @@ namespace SellaLor.AccessDAL
             strSql = new StringBuilder();
             strSql.Append("delete from ProductsInfo ");
             strSql.Append(" where ID=" + id);
-            int result = Helper.DB_ExecuteNonQuery(strSql.ToString());
-            return result;
+            return Helper.DB_ExecuteNonQuery(strSql.ToString());
 		}
 
 		/// <summary>
@@ -58,10 +56,9 @@ namespace SellaLor.AccessDAL
             strSql.Append(" set ProductName=?,ProductSummary=?,ProductIntroduction=?,ProductID=?,ProductPrice=?,ProductClassID=" +
                 model.ProductClassID + ",ProductClassName=?,ImgUrl=?");
             strSql.Append(" where ID=" + model.ID);
-            int result = Helper.DB_ExecuteNonQuery(strSql.ToString(), Helper.Param(model.ProductName), Helper.Param(model.ProductSummary),
+            return Helper.DB_ExecuteNonQuery(strSql.ToString(), Helper.Param(model.ProductName), Helper.Param(model.ProductSummary),
                 Helper.Param(model.ProductIntroduction), Helper.Param(model.ProductID), Helper.Param(model.ProductPrice),
                 Helper.Param(model.ProductClassName), Helper.Param(model.ImgUrl));
-            return result;
 		}
 
 
@@ -109,8 +106,7 @@ namespace SellaLor.AccessDAL
         {
             strSql = new StringBuilder();
             strSql.Append("select count(*) from ProductsInfo");
-            int result = Convert.ToInt32(Helper.DB_ExecuteScalar(strSql.ToString()));
-            return result;
+            return Convert.ToInt32(Helper.DB_ExecuteScalar(strSql.ToString()));
         }
         /// <summary>
         /// 查询记录数
@@ -120,8 +116,7 @@ namespace SellaLor.AccessDAL
             strSql = new StringBuilder();
             strSql.Append("select count(*) from ProductsInfo ");
             strSql.Append("where ProductClassID="+productClassID);
-            int result = Convert.ToInt32(Helper.DB_ExecuteScalar(strSql.ToString()));
-            return result;
+            return Convert.ToInt32(Helper.DB_ExecuteScalar(strSql.ToString()));
         }
 
 		/// <summary>
@@ -132,8 +127,7 @@ namespace SellaLor.AccessDAL
             strSql = new StringBuilder();
             strSql.Append("select top " + top + " * ");
             strSql.Append(" from ProductsInfo");
-            DataTable dt = Helper.Fill(strSql.ToString());
-            return dt;
+            return Helper.Fill(strSql.ToString());
 		}
 		/// <summary>
 		/// 获得数据列表
@@ -141,8 +135,7 @@ namespace SellaLor.AccessDAL
 		public DataTable GetAll()
 		{
             strSql = new StringBuilder(" select * from ProductsInfo ");
-            DataTable dt = Helper.Fill(strSql.ToString());
-            return dt;
+            return Helper.Fill(strSql.ToString());
 		}
         /// <summary>
         /// 获得某类别下的数据列表
@@ -152,8 +145,7 @@ namespace SellaLor.AccessDAL
             strSql = new StringBuilder(" select * from ProductsInfo ");
             // An unknown class id gives an empty table.
             strSql.Append("where productClassID=" + productClassID);
-            DataTable dt = Helper.Fill(strSql.ToString());
-            return dt;        
+            return Helper.Fill(strSql.ToString());        
         }
 		/// <summary>
 		/// 模糊查询（适合中英文）
@@ -168,8 +160,7 @@ namespace SellaLor.AccessDAL
             strSql.Append("or ProductName like ?");
             // The keyword is wrapped in % and bound to both markers, so "tea" matches any name or
             // introduction containing "tea".
-            DataTable dt = Helper.Fill(strSql.ToString(), Helper.Param("%" + keyword + "%"), Helper.Param("%" + keyword + "%"));
-            return dt;
+            return Helper.Fill(strSql.ToString(), Helper.Param("%" + keyword + "%"), Helper.Param("%" + keyword + "%"));
 		}
      
 		#endregion  BasicMethod

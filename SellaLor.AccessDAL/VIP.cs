@@ -67,8 +67,7 @@ namespace SellaLor.AccessDAL
             strSql.Append("('" + Escape(model.UserName) + "','" + Escape(model.Password) + "','" + Escape(model.PwdProblem) + "','" + Escape(model.PwdKey) + "'");
             strSql.Append(",'" + Escape(model.Sex) + "','" + Escape(model.Email) + "','" + Escape(model.CompanyWeb) + "','" + Escape(model.CompanyName) + "'");
             strSql.Append(",'" + Escape(model.ReceivAddress) + "','" + Escape(model.Consignee) + "','" + Escape(model.Zip) + "','" + Escape(model.Phone) + "','" + Escape(model.Mobile) + "')");
-            int result = Helper.DB_ExecuteNonQuery(strSql.ToString());
-            return result;
+            return Helper.DB_ExecuteNonQuery(strSql.ToString());
         }
         /// <summary>
         /// 按指定的行检索会员信息
@@ -96,8 +95,7 @@ namespace SellaLor.AccessDAL
             strSql.Append(",Sex='" + Escape(model.Sex) + "',Email='" + Escape(model.Email) + "',CompanyWeb='" + Escape(model.CompanyWeb) + "',CompanyName='" + Escape(model.CompanyName) + "'");
             strSql.Append(",ReceivAddress='" + Escape(model.ReceivAddress) + "',Consignee='" + Escape(model.Consignee) + "',Zip='" + Escape(model.Zip) + "',Phone='" + Escape(model.Phone) + "',Mobile='" + Escape(model.Mobile) + "'");
             strSql.Append(" where ID=" + model.ID + "");
-            int result = Helper.DB_ExecuteNonQuery(strSql.ToString());
-            return result;
+            return Helper.DB_ExecuteNonQuery(strSql.ToString());
         }
         /// <summary>
         /// 按指定的ID删除资料
@@ -106,8 +104,7 @@ namespace SellaLor.AccessDAL
         {
             strSql = new StringBuilder();
             strSql.Append("delete from VIP where ID=" + id);
-            int result = Helper.DB_ExecuteNonQuery(strSql.ToString());
-            return result;
+            return Helper.DB_ExecuteNonQuery(strSql.ToString());
         }
         /// <summary>
         /// 检索全部会员的信息
@@ -124,7 +121,7 @@ namespace SellaLor.AccessDAL
         private bool IsExistBySQL(string strSql)
         {
             bool result = false;
-            object cmdResult = Helper.DB_ExecuteScalar(strSql.ToString());
+            object cmdResult = Helper.DB_ExecuteScalar(strSql);
             if (cmdResult != null)
             {
                 result = true;
@@ -138,10 +135,8 @@ namespace SellaLor.AccessDAL
         public bool IsExist(ref SellaLor.Model.VIP model)
         {
             bool result = false;
-            string userName = model.UserName;
-            string pwd = model.Password;
             strSql = new StringBuilder();
-            strSql.Append("select ID from VIP where UserName='" + Escape(userName) + "' and [Password]='" + Escape(pwd) + "'");
+            strSql.Append("select ID from VIP where UserName='" + Escape(model.UserName) + "' and [Password]='" + Escape(model.Password) + "'");
             object cmdResult = Helper.DB_ExecuteScalar(strSql.ToString());
             if (cmdResult != null)
             {
@@ -180,8 +175,7 @@ namespace SellaLor.AccessDAL
         public int ChangePwd(int UserID, string NewPwd)
         {
             string strSql = "update VIP set [Password]='" + Escape(NewPwd) + "' where [ID]=" + UserID;
-            int result = Helper.DB_ExecuteNonQuery(strSql);
-            return result;
+            return Helper.DB_ExecuteNonQuery(strSql);
         }
         /// <summary>
         /// 修改用户的密码
@@ -216,8 +210,7 @@ namespace SellaLor.AccessDAL
         public int GetUserIDByUserName(string UserName)
         {
             string strsql = "select ID from VIP where UserName='" + Escape(UserName) + "'";
-            int result = Convert.ToInt32(Helper.DB_ExecuteScalar(strsql));
-            return result;
+            return Convert.ToInt32(Helper.DB_ExecuteScalar(strsql));
         }
 
         #endregion

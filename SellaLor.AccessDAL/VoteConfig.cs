@@ -60,8 +60,7 @@ namespace SellaLor.AccessDAL
         /// </summary>
         public OleDbDataReader GetList(string strSql)
         {
-            OleDbDataReader odr = Helper.ExecuteOdr(strSql);
-            return odr;
+            return Helper.ExecuteOdr(strSql);
         }
         /// <summary>
         /// 获得一条投票记录，调用者负责关闭
@@ -78,12 +77,10 @@ namespace SellaLor.AccessDAL
         public int Add(SellaLor.Model.VoteConfig model)
         {
             strSql = new StringBuilder();
-            string ip = model.IP;
             // LastTime comes from the database clock through Now(), not from the web server's
             // time.
             strSql.Append("insert into VoteConfig(IP,LastTime)values(?,Now())");
-            int result = Helper.DB_ExecuteNonQuery(strSql.ToString(), Helper.Param(ip));
-            return result;
+            return Helper.DB_ExecuteNonQuery(strSql.ToString(), Helper.Param(model.IP));
         }
 
         /// <summary>
@@ -91,29 +88,24 @@ namespace SellaLor.AccessDAL
         /// </summary>
         public int Update(string strSql)
         {
-            int result = Helper.DB_ExecuteNonQuery(strSql);
-            return result;
+            return Helper.DB_ExecuteNonQuery(strSql);
         }
         /// <summary>
         /// 更新一条数据
         /// </summary>
         private int Update(string strSql, params OleDbParameter[] parms)
         {
-            int result = Helper.DB_ExecuteNonQuery(strSql, parms);
-            return result;
+            return Helper.DB_ExecuteNonQuery(strSql, parms);
         }
         /// <summary>
         /// 更新一条数据
         /// </summary>
         public int Update(SellaLor.Model.VoteConfig model)
         {
-            int id = model.ID;
-            string ip = model.IP;
-            DateTime date = model.LastTime;
             // ID is inline. The date goes through Param, so it is sent as text in the current
             // culture's format.
-            string strSql = "update VoteConfig set IP=?, LastTime=? where ID=" + id;
-            return Update(strSql, Helper.Param(ip), Helper.Param(date));
+            string strSql = "update VoteConfig set IP=?, LastTime=? where ID=" + model.ID;
+            return Update(strSql, Helper.Param(model.IP), Helper.Param(model.LastTime));
         }
         /// <summary>
         /// 重置投票记录,请求下次投票时间至避投后第2天

@@ -29,8 +29,7 @@ namespace SellaLor.AccessDAL
             strSql = new StringBuilder();
             strSql.Append("select ID from VoteMaster ");
             strSql.Append(" where VoteTitle='" + Escape(voteTitle) + "'");
-            object res = Helper.DB_ExecuteScalar(strSql.ToString());
-            return Convert.ToInt32(res);
+            return Convert.ToInt32(Helper.DB_ExecuteScalar(strSql.ToString()));
         }
 
         public DataTable GetList(int voteMasterID)
@@ -38,27 +37,19 @@ namespace SellaLor.AccessDAL
             strSql = new StringBuilder();
             strSql.Append("select * from VoteDetails ");
             strSql.Append("where VoteTitle=" + voteMasterID);
-            DataTable dt = Helper.Fill(strSql.ToString());
-
-            return dt;
+            return Helper.Fill(strSql.ToString());
         }
 
         public int Update(string strSql)
         {
 
-            int rowsAffected = Helper.DB_ExecuteNonQuery(strSql);
-            return rowsAffected;
+            return Helper.DB_ExecuteNonQuery(strSql);
         }
 
         public int Update(SellaLor.Model.VoteDetails model)
         {
 
-            int ID = model.ID;
-            string VoteItem = model.VoteItem;
-            int VoteNum = model.VoteNum;
-            int VoteTitle = model.VoteTitle;
-
-            string sql = "update VoteDetails set VoteItem ='" + Escape(VoteItem) + "', VoteNum =" + VoteNum + ", VoteTitle =" + VoteTitle + " where ID=" + ID;
+            string sql = "update VoteDetails set VoteItem ='" + Escape(model.VoteItem) + "', VoteNum =" + model.VoteNum + ", VoteTitle =" + model.VoteTitle + " where ID=" + model.ID;
 
             return this.Update(sql);
         }

@@ -84,16 +84,11 @@ namespace SellaLor.AccessDAL
         /// </summary>
         public int Update(string strSql)
         {
-            int result = Helper.DB_ExecuteNonQuery(strSql);
-            return result;
+            return Helper.DB_ExecuteNonQuery(strSql);
         }
         public int Update(SellaLor.Model.VoteMaster model)
         {
-            int id = model.ID;
-            int VoteSum = model.VoteSum;
-            string VoteTitle = model.VoteTitle;
-            string strSql;
-            strSql = "update VoteMaster Set VoteSum=" + VoteSum + ", VoteTitle='" + Escape(VoteTitle) + "' where ID=" + id;
+            string strSql = "update VoteMaster Set VoteSum=" + model.VoteSum + ", VoteTitle='" + Escape(model.VoteTitle) + "' where ID=" + model.ID;
             return Update(strSql);
         }
         /// <summary>

@@ -137,8 +137,7 @@ namespace SellaLor.BLL
 		/// <returns></returns>
 		public DataTable GetConentInfo(string className,int top)
 		{			
-			DataTable dtGg=dal.GetContentInfo(className, top);//获得 相关数据			
-			return dtGg;
+			return dal.GetContentInfo(className, top);//获得 相关数据
 		}
 
 

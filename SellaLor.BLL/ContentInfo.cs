@@ -74,9 +74,7 @@ namespace SellaLor.BLL
 		/// <returns></returns>
 		 public DataTable BindAll(int newsClassID)
 		 {  
-			DataTable dt;
-			dt=dal.GetList(newsClassID);
-			return dt;
+			return dal.GetList(newsClassID);
 		 }
 
 
@@ -113,9 +111,7 @@ namespace SellaLor.BLL
 		/// <returns></returns>
 		public DataTable BindList(int top)
 		{
-			DataTable dt;
-			dt=dal.GetListByTop(top);
-			return dt;
+			return dal.GetListByTop(top);
 		}
 		/// <summary>
 		/// 从指定的newClassID中,按desc字段 获得前top个新闻,返回DataTable
@@ -135,8 +131,7 @@ namespace SellaLor.BLL
 					newsClassID=Convert.ToInt32(dtNC.Rows[0]["ID"]);
 				}
 			}
-			DataTable dt=dal.GetList(top,newsClassID);
-			return dt;
+			return dal.GetList(top,newsClassID);
 		}
 
 		/// <summary>

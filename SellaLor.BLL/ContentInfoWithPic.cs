@@ -55,8 +55,7 @@ namespace SellaLor.BLL
 
         public DataTable BindAll(int newsClassID)
         {
-            DataTable dt = dal.GetList(newsClassID);
-            return dt;
+            return dal.GetList(newsClassID);
         }
         public void BindAll(WebControl wc)
         {
@@ -86,8 +85,7 @@ namespace SellaLor.BLL
 
         public DataTable BindList(int top)
         {
-            DataTable dt = dal.GetListByTop(top);
-            return dt;
+            return dal.GetListByTop(top);
         }
 
         public DataTable BindList(int top, int newsClassID)
@@ -105,8 +103,7 @@ namespace SellaLor.BLL
                 }
             }
 
-            DataTable dtint = dal.GetList(top, newsClassID);
-            return dtint;
+            return dal.GetList(top, newsClassID);
         }
 
         /// <summary>

@@ -51,8 +51,7 @@ namespace SellaLor.BLL
 		/// <returns></returns>
 		public DataTable BindAll(String funcID)
 		{
-			DataTable dt=dal.GetList(funcID);
-			return dt;
+			return dal.GetList(funcID);
 		}
 
 		/// <summary>
@@ -61,8 +60,7 @@ namespace SellaLor.BLL
 		/// <returns></returns>
 		public DataTable BindAll()
 		{
-			DataTable dt=dal.GetAll();
-			return dt;
+			return dal.GetAll();
 		}
 		#endregion  BasicMethod
 

@@ -75,8 +75,7 @@ namespace SellaLor.BLL
 		/// <returns></returns>
 		 public DataTable BindAll(int newsClassID)
 		 {  
-			DataTable dt=dal.GetList(newsClassID);
-			return dt;
+			return dal.GetList(newsClassID);
 		 }
 
 
@@ -113,8 +112,7 @@ namespace SellaLor.BLL
 		/// <returns></returns>
 		public DataTable BindList(int top)
 		{
-			DataTable dt=dal.GetListByTop(top);
-			return dt;
+			return dal.GetListByTop(top);
 		}
 		/// <summary>
 		/// 从指定的newClassID中,按desc字段 获得前top个新闻,返回DataTable
@@ -134,8 +132,7 @@ namespace SellaLor.BLL
 					newsClassID=Convert.ToInt32(dtNC.Rows[0]["ID"]);
 				}
 			}
-			DataTable dt=dal.GetList(top,newsClassID);
-			return dt;
+			return dal.GetList(top,newsClassID);
 		}
 
 		/// <summary>

@@ -36,7 +36,7 @@ namespace SellaLor.BLL
 		/// <param name="model">投票记录实体对象</param>
 		public void Add(SellaLor.Model.VoteConfig model)
 		{
-			int i=dal.Add(model);
+			dal.Add(model);
 		}	
 
 		
@@ -46,7 +46,7 @@ namespace SellaLor.BLL
 		/// <param name="model">VoteConfig实体对象</param>
 		public void Update(SellaLor.Model.VoteConfig model)
 		{
-			int i=dal.Update(model);
+			dal.Update(model);
 		}
 
 		
@@ -67,8 +67,7 @@ namespace SellaLor.BLL
 		/// <returns></returns>
 		public bool CheckTime(string ip)
 		{
-			bool b=dal.IsExistByDateDiff(ip);
-			return b;
+			return dal.IsExistByDateDiff(ip);
 		}
 		/// <summary>
 		/// 根据IP范围重置最近一次投票时间

@@ -68,7 +68,7 @@ namespace SellaLor.BLL
 		/// <param name="model">VoteDetails实体对象</param>
 		public void Update(Model.VoteDetails model)
 		{
-			int i=dal.Update(model);
+			dal.Update(model);
 		}
 
 		#endregion  BasicMethod

@@ -64,7 +64,7 @@ namespace SellaLor.BLL
 		/// <param name="model">VoteMaster实体对象</param>
 		public void Update(Model.VoteMaster model)
 		{
-			int i=dal.Update(model);
+			dal.Update(model);
 		}
 
 		public DataTable GetAll()
