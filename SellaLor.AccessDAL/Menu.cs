@@ -28,15 +28,15 @@ namespace SellaLor.AccessDAL
 
             OleDbDataReader odr = Helper.ExecuteOdr(strSql.ToString());
 
-            SellaLor.Model.Menu eMode = new SellaLor.Model.Menu();
+            SellaLor.Model.Menu model = new SellaLor.Model.Menu();
 			if (odr.Read())
 			{
-				eMode.ID=Convert.ToInt32(odr[0]);
-				eMode.FuncID=odr[1].ToString();
-				eMode.FuncName=odr[2].ToString();
+				model.ID=Convert.ToInt32(odr[0]);
+				model.FuncID=odr[1].ToString();
+				model.FuncName=odr[2].ToString();
 			}
 			odr.Close();
-			return eMode;
+			return model;
         }
         /// <summary>
         /// 新增加一个记录

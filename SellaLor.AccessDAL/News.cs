@@ -23,20 +23,20 @@ namespace SellaLor.AccessDAL
 			strSql=new StringBuilder();
 			strSql.Append("select * from News where ID="+id);
 			OleDbDataReader odr=Helper.ExecuteOdr(strSql.ToString());	
-			SellaLor.Model.News eMode=new  SellaLor.Model.News();
+			SellaLor.Model.News model=new  SellaLor.Model.News();
 			if (odr.Read())
 			{
-				eMode.ID=Convert.ToInt32(odr[0]);
-				eMode.NewsTitle=odr[1].ToString();
-				eMode.NewsContent=odr[2].ToString();
-				eMode.Author=odr[3].ToString();
-				eMode.AddTime=odr[4].ToString();
-				eMode.NewsClassID=Convert.ToInt32(odr[5]);
-				eMode.NewsClassName=odr[6].ToString();
-				eMode.Hit=Convert.ToInt32(odr[7]);
+				model.ID=Convert.ToInt32(odr[0]);
+				model.NewsTitle=odr[1].ToString();
+				model.NewsContent=odr[2].ToString();
+				model.Author=odr[3].ToString();
+				model.AddTime=odr[4].ToString();
+				model.NewsClassID=Convert.ToInt32(odr[5]);
+				model.NewsClassName=odr[6].ToString();
+				model.Hit=Convert.ToInt32(odr[7]);
 			}
 			odr.Close();	
-			return eMode;
+			return model;
 		}
 		
 		public int Add(SellaLor.Model.News model)

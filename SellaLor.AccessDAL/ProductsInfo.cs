@@ -9,7 +9,7 @@ using System.Data.OleDb;
 namespace SellaLor.AccessDAL
 {
 	/// <summary>
-	/// 数据访问类:PrdtInfo
+	/// 数据访问类:ProductsInfo
 	/// </summary>
 	public class ProductsInfo:IProductsInfo
 	{

@@ -32,29 +32,29 @@ namespace SellaLor.AccessDAL
             strSql = new StringBuilder();
             strSql.Append("select * from VIP where ID=");
             strSql.Append(id);
-            SellaLor.Model.VIP eMode = new SellaLor.Model.VIP();
+            SellaLor.Model.VIP model = new SellaLor.Model.VIP();
             OleDbDataReader odr = Helper.ExecuteOdr(strSql.ToString());
 
             if (odr.Read())
             {
-                eMode.ID = Convert.ToInt32(odr[0]);
-                eMode.UserName = odr[1].ToString();
-                eMode.Password = odr[2].ToString();
-                eMode.PwdProblem = odr[3].ToString();
-                eMode.PwdKey = odr[4].ToString();
-                eMode.Sex = odr[5].ToString();
-                eMode.Email = odr[6].ToString();
-                eMode.CompanyWeb = odr[7].ToString();
-                eMode.CompanyName = odr[8].ToString();
-                eMode.ReceivAddress = odr[9].ToString();
-                eMode.Consignee = odr[10].ToString();
-                eMode.Zip = odr[11].ToString();
-                eMode.Phone = odr[12].ToString();
-                eMode.Mobile = odr[13].ToString();
+                model.ID = Convert.ToInt32(odr[0]);
+                model.UserName = odr[1].ToString();
+                model.Password = odr[2].ToString();
+                model.PwdProblem = odr[3].ToString();
+                model.PwdKey = odr[4].ToString();
+                model.Sex = odr[5].ToString();
+                model.Email = odr[6].ToString();
+                model.CompanyWeb = odr[7].ToString();
+                model.CompanyName = odr[8].ToString();
+                model.ReceivAddress = odr[9].ToString();
+                model.Consignee = odr[10].ToString();
+                model.Zip = odr[11].ToString();
+                model.Phone = odr[12].ToString();
+                model.Mobile = odr[13].ToString();
 
             }
             odr.Close();
-            return eMode;
+            return model;
         }
         /// <summary>
         /// 新增加一个会员

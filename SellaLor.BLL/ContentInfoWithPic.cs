@@ -63,7 +63,7 @@ namespace SellaLor.BLL
             DataControlHelper.Bind(wc, dt);
         }
 
-        public void BindAll(WebControl wc, AspNetPager asper)
+        public void BindAll(WebControl wc, AspNetPager pager)
         {
  
 
@@ -72,11 +72,11 @@ namespace SellaLor.BLL
 
             ds.AllowPaging = true;
             // The page size follows the pager, so both agree on how many rows a page holds.
-            ds.PageSize = asper.PageSize;
+            ds.PageSize = pager.PageSize;
 
             // AspNetPager numbers pages from 1 while PagedDataSource counts from 0, so page 3 on
             // the pager becomes index 2.
-            ds.CurrentPageIndex = asper.CurrentPageIndex - 1;
+            ds.CurrentPageIndex = pager.CurrentPageIndex - 1;
 
             ds.DataSource = dt.DefaultView;
             DataControlHelper.Bind(wc, ds);

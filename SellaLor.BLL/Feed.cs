@@ -89,15 +89,15 @@ namespace SellaLor.BLL
 		/// 分页绑定获去所有客户投诉建议，倒叙（管理员端，分页 ）
 		/// </summary>
 		/// <param name="wc"></param>
-		/// <param name="asper"></param>
+		/// <param name="pager"></param>
 		/// <returns></returns>
-		public void BindAllDesc(WebControl wc,AspNetPager asper)
+		public void BindAllDesc(WebControl wc,AspNetPager pager)
 		{
 			DataTable dt=dal.GetAllDesc();//获得表数据
 			PagedDataSource pds=new PagedDataSource();
 			pds.AllowPaging=true;
-      pds.PageSize=asper.PageSize;
-			pds.CurrentPageIndex=asper.CurrentPageIndex-1;
+      pds.PageSize=pager.PageSize;
+			pds.CurrentPageIndex=pager.CurrentPageIndex-1;
 			pds.DataSource=dt.DefaultView;
 			DataControlHelper.Bind(wc,pds);
 		}
@@ -108,13 +108,13 @@ namespace SellaLor.BLL
 		/// </summary>
 		/// <param name="wc"></param>
 		/// <param name="contactor"></param>
-		public void BindListDesc(WebControl wc,string contactor,AspNetPager asper)
+		public void BindListDesc(WebControl wc,string contactor,AspNetPager pager)
 		{
 	    DataTable dt=dal.GetListDesc(contactor);
 			PagedDataSource pds=new PagedDataSource();
 			pds.AllowPaging=true;
-      pds.PageSize=asper.PageSize;
-			pds.CurrentPageIndex=asper.CurrentPageIndex-1;
+      pds.PageSize=pager.PageSize;
+			pds.CurrentPageIndex=pager.CurrentPageIndex-1;
 			pds.DataSource=dt.DefaultView;
 			DataControlHelper.Bind(wc,pds);							
 		}

@@ -93,13 +93,13 @@ namespace SellaLor.BLL
 		/// 获得所有新闻到DataGrid,并分页数据（后台）
 		/// </summary>
 		/// <param name="wc"></param>
-		public void BindAll(WebControl wc,AspNetPager asper)
+		public void BindAll(WebControl wc,AspNetPager pager)
 		{
 			DataTable dt=dal.GetAll();//获得表数据
 			PagedDataSource pds=new PagedDataSource();
 			pds.AllowPaging=true;
-      pds.PageSize=asper.PageSize;
-			pds.CurrentPageIndex=asper.CurrentPageIndex-1;
+      pds.PageSize=pager.PageSize;
+			pds.CurrentPageIndex=pager.CurrentPageIndex-1;
 			pds.DataSource=dt.DefaultView;
 			DataControlHelper.Bind(wc,pds);				
 		}

@@ -84,8 +84,8 @@ namespace SellaLor.BLL
 			try
 			{
 				int id=Convert.ToInt32(cookieVal);
-				IVIP VIP=DataAccess.CreateVIP();
-				vip=VIP.GetModel(id);
+				IVIP dal=DataAccess.CreateVIP();
+				vip=dal.GetModel(id);
 			}
 			catch
 			{

@@ -103,14 +103,14 @@ namespace SellaLor.BLL
 		/// 绑定所有数据（后台,分页）
 		/// </summary>
 		/// <param name="wc"></param>
-		public void BindAll(WebControl wc,AspNetPager asper)
+		public void BindAll(WebControl wc,AspNetPager pager)
 		{
 
 			DataTable dt=dal.GetAll();//获得表数据	
 			PagedDataSource pds=new PagedDataSource();
 			pds.AllowPaging=true;
-      pds.PageSize=asper.PageSize;
-			pds.CurrentPageIndex=asper.CurrentPageIndex-1;
+      pds.PageSize=pager.PageSize;
+			pds.CurrentPageIndex=pager.CurrentPageIndex-1;
 			pds.DataSource=dt.DefaultView;//注意，这里不是dt，而是dt.defaulview
 			DataControlHelper.Bind(wc,pds);	
 		}
