@@ -145,7 +145,7 @@ namespace SellaLor.AccessDAL
             strSql = new StringBuilder(" select * from ProductsInfo ");
             // An unknown class id gives an empty table.
             strSql.Append("where productClassID=" + productClassID);
-            return Helper.Fill(strSql.ToString());        
+            return Helper.Fill(strSql.ToString());
         }
 		/// <summary>
 		/// 模糊查询（适合中英文）
